@@ -1026,12 +1026,12 @@ namespace Dbasic
                 // data files are expected.
                 b4pdir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
                 cPPC = "true";
-				// On the device, CodeBase gives a plain path. When it carries the "file:\" prefix,
-				// the 6 characters are stripped, and cPPC becomes "false" only if the platform is
-				// not Windows CE.
-				if(b4pdir.StartsWith(@"file:\"))
+				// On the device, CodeBase gives a plain path. When it carries the "file:\" prefix
+				// (6 characters) or, under Mono, "file:" before a rooted path (5 characters), the
+				// prefix is stripped, and cPPC becomes "false" only if the platform is not Windows CE.
+				if(b4pdir.StartsWith(@"file:"))
 				{
-					b4pdir = b4pdir.Remove(0,6);
+					b4pdir = b4pdir.Remove(0, b4pdir.StartsWith(@"file:\") ? 6 : 5);
 					if(System.Environment.OSVersion.Platform != System.PlatformID.WinCE)
 						cPPC = "false";
 				}

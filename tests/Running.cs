@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// The program started as Main starts it, on an STA thread, with a FIFA_2010.txt of the test's
+/// own in its folder (none for null). Events are raised on the controls on the program's thread.
+/// </summary>
+sealed class Running : IDisposable
+{
+    public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+    public static readonly string Schedule = Path.Combine(Folder, "FIFA_2010.txt");
+    public static readonly string Shipped = File.ReadAllText(Path.Combine(Folder, "shipped", "FIFA_2010.txt"));
+    public static readonly string Calendar = Path.Combine(Folder, "Appointments.txt");
+    public static readonly string OldSchedule = Path.Combine(Folder, "FIFA_2010_OLD.txt");
+    readonly Thread thread;
+    public readonly CEnhancedForm Form;
+    public readonly b4p App;
+
+    public Running() : this(Shipped)
+    {
+    }
+
+    public Running(string schedule)
+    {
+        if (schedule == null) File.Delete(Schedule);
+        else File.WriteAllText(Schedule, schedule);
+        thread = new Thread(() => new b4p(new string[0]));
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        Form = Wait(() => OpenForms().OfType<CEnhancedForm>().FirstOrDefault(form => form.Visible));
+        App = (b4p)typeof(CEnhancedForm).GetField("program", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        Do(() => { });
+    }
+
+    /// <summary>
+    /// A schedule file: the two header lines, then per match its number, date, kickoff, name and
+    /// second line, each record closed by a blank line, and the closing record.
+    /// </summary>
+    public static string Records(string offset, string dst, params string[] matches)
+    {
+        string text = offset + "\n" + dst + "\n";
+        for (int i = 0; i < matches.Length; i += 3)
+        {
+            text += (i / 3 + 1) + "\n" + matches[i] + "\n" + matches[i + 1] + "\n" + matches[i + 2] + "\nGroup A - JNB-SC\n\n";
+        }
+        return text + "\n07/11/2010\n18:30:00\n\n\n@eof@\n";
+    }
+
+    public bool Ended => thread.Join(10000);
+
+    public T Get<T>(string name) => (T)App.htControls[name];
+
+    public void Do(Action action) => Form.Invoke(action);
+
+    public T Read<T>(Func<T> read) => (T)Form.Invoke(read);
+
+    public bool Visible(string name) => Read(() => Get<Control>(name).Visible);
+
+    public string[] Rows => Read(() => Get<ListBox>("__main_listbox1").Items.Cast<string>().ToArray());
+
+    /// <summary>
+    /// Raises the control's own event: menu click, or OnClick, OnMouseDown, OnMouseUp.
+    /// </summary>
+    public void Raise(string name, string on = "OnClick")
+    {
+        Do(() => Invoke(Get<object>(name), on));
+    }
+
+    static void Invoke(object control, string on)
+    {
+        if (control is MenuItem) ((MenuItem)control).PerformClick();
+        else control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { on == "OnClick" ? EventArgs.Empty : new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+    }
+
+    public void Choose(string offset)
+    {
+        Do(() => Get<ComboBox>("__main_combobox1").SelectedItem = offset);
+    }
+
+    /// <summary>
+    /// Raises the event and answers every message box it opens, until its handler returns; gives
+    /// the boxes' texts.
+    /// </summary>
+    public List<string> Messages(string name, DialogResult answer = DialogResult.OK)
+    {
+        IAsyncResult done = Form.BeginInvoke((Action)(() => Invoke(Get<object>(name), "OnClick")));
+        List<string> texts = new List<string>();
+        while (!done.AsyncWaitHandle.WaitOne(20))
+        {
+            Form box = OpenForms().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
+            if (box == null) continue;
+            texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+            box.Invoke((Action)(() => box.DialogResult = answer));
+            Wait(() => !OpenForms().Contains(box));
+        }
+        return texts;
+    }
+
+    static Form[] OpenForms()
+    {
+        try
+        {
+            return Application.OpenForms.Cast<Form>().ToArray();
+        }
+        catch (InvalidOperationException)
+        {
+            return new Form[0];
+        }
+    }
+
+    static T Wait<T>(Func<T> found)
+    {
+        for (int i = 0; i < 1000; i++)
+        {
+            T value = found();
+            if (!EqualityComparer<T>.Default.Equals(value, default(T))) return value;
+            Thread.Sleep(20);
+        }
+        throw new TimeoutException();
+    }
+
+    public void Dispose()
+    {
+        if (thread.IsAlive) Form.BeginInvoke((Action)Form.Close);
+        thread.Join(10000);
+        File.WriteAllText(Schedule, Shipped);
+        File.Delete(Calendar);
+        File.Delete(OldSchedule);
+    }
+}
