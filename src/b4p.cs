@@ -1200,7 +1200,7 @@ namespace Dbasic
                 if (__main_combobox1.SelectedIndex.ToString(cul) == "24")
                 {
                     ti = "6";
-                    tz = "45";
+                    tz = "30";
                 }
                 if (__main_combobox1.SelectedIndex.ToString(cul) == "25")
                 {
@@ -1698,7 +1698,7 @@ namespace Dbasic
                 if (__main_combobox1.SelectedIndex.ToString(cul) == "24")
                 {
                     comp_clock = "6";
-                    time_zone = "45";
+                    time_zone = "30";
                 }
                 if (__main_combobox1.SelectedIndex.ToString(cul) == "25")
                 {
@@ -1988,7 +1988,7 @@ namespace Dbasic
                 if (__main_combobox1.SelectedIndex.ToString(cul) == "24")
                 {
                     comp_clock = "6";
-                    time_zone = "45";
+                    time_zone = "30";
                 }
                 if (__main_combobox1.SelectedIndex.ToString(cul) == "25")
                 {
@@ -2802,7 +2802,7 @@ namespace Dbasic
                     if (__main_combobox1.SelectedIndex.ToString(cul) == "24")
                     {
                         zone_difference = "6";
-                        time_zone = "45";
+                        time_zone = "30";
                     }
                     if (__main_combobox1.SelectedIndex.ToString(cul) == "25")
                     {
@@ -3213,7 +3213,7 @@ namespace Dbasic
                     if (__main_combobox1.SelectedIndex.ToString(cul) == "24")
                     {
                         zone_difference = "6";
-                        time_zone = "45";
+                        time_zone = "30";
                     }
                     if (__main_combobox1.SelectedIndex.ToString(cul) == "25")
                     {

@@ -69,34 +69,35 @@ sealed class Running : IDisposable
     public string[] Rows => Read(() => Get<ListBox>("__main_listbox1").Items.Cast<string>().ToArray());
 
     /// <summary>
-    /// Raises the control's own event: menu click, or OnClick, OnMouseDown, OnMouseUp.
+    /// Raises the control's own event (menu click, or OnClick, OnMouseDown, OnMouseUp) and answers
+    /// every message box it opens; gives the boxes' texts.
     /// </summary>
-    public void Raise(string name, string on = "OnClick")
+    public List<string> Raise(string name, string on = "OnClick", DialogResult answer = DialogResult.OK)
     {
-        Do(() => Invoke(Get<object>(name), on));
+        return Run(() =>
+        {
+            object control = Get<object>(name);
+            if (control is MenuItem) ((MenuItem)control).PerformClick();
+            else control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { on == "OnClick" ? EventArgs.Empty : new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+        }, answer);
     }
 
-    static void Invoke(object control, string on)
+    public List<string> Choose(string offset)
     {
-        if (control is MenuItem) ((MenuItem)control).PerformClick();
-        else control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { on == "OnClick" ? EventArgs.Empty : new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-    }
-
-    public void Choose(string offset)
-    {
-        Do(() => Get<ComboBox>("__main_combobox1").SelectedItem = offset);
+        return Run(() => Get<ComboBox>("__main_combobox1").SelectedItem = offset, DialogResult.OK);
     }
 
     /// <summary>
-    /// Raises the event and answers every message box it opens, until its handler returns; gives
-    /// the boxes' texts.
+    /// Runs the action on the program's thread and answers every message box it opens, until it
+    /// returns.
     /// </summary>
-    public List<string> Messages(string name, DialogResult answer = DialogResult.OK)
+    List<string> Run(Action action, DialogResult answer)
     {
-        IAsyncResult done = Form.BeginInvoke((Action)(() => Invoke(Get<object>(name), "OnClick")));
+        IAsyncResult done = Form.BeginInvoke(action);
         List<string> texts = new List<string>();
-        while (!done.AsyncWaitHandle.WaitOne(20))
+        for (int i = 0; !done.AsyncWaitHandle.WaitOne(20); i++)
         {
+            if (i == 3000) throw new TimeoutException();
             Form box = OpenForms().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
             if (box == null) continue;
             texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
