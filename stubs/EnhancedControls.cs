@@ -106,47 +106,20 @@ namespace Dbasic.EnhancedControls
         }
     }
 
-    public class CEnhancedImage : PictureBox
-    {
-        b4p program;
-        public string name;
-        public CEnhancedImage(b4p program)
-        {
-            this.program = program;
-        }
-        public string MyImageMode
-        {
-            set { SizeMode = value == "cStretchImage" ? PictureBoxSizeMode.StretchImage : PictureBoxSizeMode.CenterImage; }
-        }
-        public Bitmap MyBitmap
-        {
-            set { Image = value; }
-        }
-        public void AddEvents()
-        {
-            Click += delegate { program.CEnhancedObject.RunSub(name + "_click"); };
-        }
-    }
-
     /// <summary>
-    /// A picture with text on it; pixels of b4p.transColor are not drawn when Transparent is set.
+    /// Draws MyBitmap stretched over the control ("cStretchImage") or centred in it, leaving out
+    /// the pixels of b4p.transColor when Transparent is set, and its Text over it.
     /// </summary>
-    public class CEnhancedImageButton : Control
+    public class CEnhancedPicture : Control
     {
-        b4p program;
+        protected b4p program;
         public string name;
         public string imageMode;
         public bool Transparent;
         public Bitmap MyBitmap;
-        public CEnhancedImageButton(b4p program)
+        public CEnhancedPicture(b4p program)
         {
             this.program = program;
-        }
-        public void AddEvents()
-        {
-            Click += delegate { program.CEnhancedObject.RunSub(name + "_click"); };
-            MouseDown += delegate { program.CEnhancedObject.RunSub(name + "_buttondown"); };
-            MouseUp += delegate { program.CEnhancedObject.RunSub(name + "_buttonup"); };
         }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -159,6 +132,34 @@ namespace Dbasic.EnhancedControls
             }
             TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor);
             base.OnPaint(e);
+        }
+    }
+
+    public class CEnhancedImage : CEnhancedPicture
+    {
+        public CEnhancedImage(b4p program) : base(program)
+        {
+        }
+        public string MyImageMode
+        {
+            set { imageMode = value; }
+        }
+        public void AddEvents()
+        {
+            Click += delegate { program.CEnhancedObject.RunSub(name + "_click"); };
+        }
+    }
+
+    public class CEnhancedImageButton : CEnhancedPicture
+    {
+        public CEnhancedImageButton(b4p program) : base(program)
+        {
+        }
+        public void AddEvents()
+        {
+            Click += delegate { program.CEnhancedObject.RunSub(name + "_click"); };
+            MouseDown += delegate { program.CEnhancedObject.RunSub(name + "_buttondown"); };
+            MouseUp += delegate { program.CEnhancedObject.RunSub(name + "_buttonup"); };
         }
     }
 
