@@ -32,6 +32,8 @@ sealed class Running : IDisposable
 
     public Running(string schedule)
     {
+        File.Delete(Calendar);
+        File.Delete(OldSchedule);
         if (schedule == null) File.Delete(Schedule);
         else File.WriteAllText(Schedule, schedule);
         thread = new Thread(() => new b4p(new string[0]));
