@@ -27,7 +27,6 @@ namespace Dbasic.EnhancedControls
         }
         public void AddRunTimeEvent(object target, string name, string eventName, string subName)
         {
-            htShemotAzamim[target] = name;
             target.GetType().GetEvent(eventName, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
                 .AddEventHandler(target, new EventHandler(delegate { RunSub(subName); }));
         }
