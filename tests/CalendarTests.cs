@@ -14,7 +14,7 @@ public class CalendarTests
     [Fact]
     public void AddPutsEveryMatchInTheCalendar()
     {
-        using (Running program = new Running("GMT +2\nno\n" + Running.Shipped.Substring(7)))
+        using (Running program = new Running(Running.WithHeader("GMT +2", "no")))
         {
             string[] messages = program.Raise("__main_imagebutton1", answer: DialogResult.Yes).ToArray();
             Assert.Contains("{GMT +2}", messages[0]);
@@ -71,7 +71,7 @@ public class CalendarTests
     [Fact]
     public void RecordWithoutItsSixthLineIsNotAdded()
     {
-        using (Running program = new Running("GMT\nno\n1\n06/11/2010\n14:00:00\nA vs B\nGroup A - JNB-SC\n\n2\n06/11/2010\n18:30:00\nC vs D\nGroup A - JNB-SC\n"))
+        using (Running program = new Running(Running.Truncated))
         {
             program.Raise("__main_imagebutton1", answer: DialogResult.Yes);
             Assert.Equal(new[] { "A vs B" }, Subjects);

@@ -45,6 +45,19 @@ sealed class Running : IDisposable
     }
 
     /// <summary>
+    /// Two matches, the second without its sixth line.
+    /// </summary>
+    public const string Truncated = "GMT\nno\n1\n06/11/2010\n14:00:00\nA vs B\nGroup A - JNB-SC\n\n2\n06/11/2010\n18:30:00\nC vs D\nGroup A - JNB-SC\n";
+
+    /// <summary>
+    /// The shipped schedule under another header.
+    /// </summary>
+    public static string WithHeader(string offset, string dst)
+    {
+        return offset + "\n" + dst + "\n" + Shipped.Substring(7);
+    }
+
+    /// <summary>
     /// A schedule file: the two header lines, then per match its number, date, kickoff, name and
     /// second line, each record closed by a blank line, and the closing record.
     /// </summary>

@@ -5,15 +5,10 @@ using Xunit;
 
 public class ScheduleTests
 {
-    static string WithHeader(string offset, string dst)
-    {
-        return offset + "\n" + dst + "\n" + Running.Shipped.Substring(7);
-    }
-
     [Fact]
     public void ScheduleListsEveryMatchInTheChosenOffset()
     {
-        using (Running program = new Running(WithHeader("GMT +2", "no")))
+        using (Running program = new Running(Running.WithHeader("GMT +2", "no")))
         {
             Assert.Empty(program.Raise("__main_menu2"));
             Assert.True(program.Visible("__main_panel1"));
@@ -27,7 +22,7 @@ public class ScheduleTests
     [Fact]
     public void OffsetChangeRebuildsTheOpenListOnly()
     {
-        using (Running program = new Running(WithHeader("GMT +2", "no")))
+        using (Running program = new Running(Running.WithHeader("GMT +2", "no")))
         {
             program.Raise("__main_menu2");
             program.Choose("GMT +10");
@@ -42,7 +37,7 @@ public class ScheduleTests
     [Fact]
     public void DstBoxRebuildsTheListAnHourLater()
     {
-        using (Running program = new Running(WithHeader("GMT -12", "no")))
+        using (Running program = new Running(Running.WithHeader("GMT -12", "no")))
         {
             program.Raise("__main_menu2");
             Assert.Equal("3) on 06/11/2010 at 11:30 PM", program.Rows[8]);
@@ -149,8 +144,7 @@ public class ScheduleTests
     [Fact]
     public void RecordWithoutItsSixthLineIsNotListed()
     {
-        string schedule = "GMT\nno\n1\n06/11/2010\n14:00:00\nA vs B\nGroup A - JNB-SC\n\n2\n06/11/2010\n18:30:00\nC vs D\nGroup A - JNB-SC\n";
-        using (Running program = new Running(schedule))
+        using (Running program = new Running(Running.Truncated))
         {
             Assert.Empty(program.Raise("__main_menu2"));
             Assert.Equal(new[] { "1) on 06/11/2010 at 02:00 PM", "A vs B", "Group A - JNB-SC", "----------------------------" }, program.Rows);

@@ -7,7 +7,7 @@ public class StartTests
     [Fact]
     public void StartRestoresTheSavedOffsetAndDst()
     {
-        using (Running program = new Running("GMT +2\nyes\n" + Running.Shipped.Substring(7)))
+        using (Running program = new Running(Running.WithHeader("GMT +2", "yes")))
         {
             Assert.Equal("FIFA 2010", program.Read(() => program.Form.Text));
             string[] offsets = program.Read(() => program.Get<ComboBox>("__main_combobox1").Items.Cast<string>().ToArray());
