@@ -115,6 +115,13 @@ namespace Dbasic
         {
             // Resets the wait cursor a failing handler may have left on.
             Cursor.Current = Cursors.Default;
+            // Closes the files a failing handler left open, so the next handler can open them
+            // again under the same keys.
+            foreach (DictionaryEntry entry in htStreams)
+            {
+                ((IStream)entry.Value).Close();
+            }
+            htStreams.Clear();
             // Once quitting, no dialog is shown, so shutdown cannot raise a chain of prompts.
             if (quitFlag) return true;
             // Enabled timers are paused while the dialog is open, so their handlers cannot fire
@@ -1240,8 +1247,8 @@ namespace Dbasic
                 if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
                 {
                     // Hashtable.Add throws when the key is already present, so "_main_c1" must
-                    // have been closed and removed by the handler that used it before. The other
-                    // list handlers use the same key.
+                    // have been closed and removed by the handler that used it before, or by
+                    // ShowError when that handler failed. The other list handlers use the same key.
                     htStreams.Add("_main_c1", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010.txt"),System.Text.Encoding.UTF8));
                     // The two header lines (saved offset text and DST flag) are read and ignored
                     // here.
@@ -1803,7 +1810,9 @@ namespace Dbasic
                         // The 12-hour format set here is also what the current time is formatted
                         // and parsed with below.
                         timeFormat = "hh:mm tt".Replace("M","m").Replace("S","s").Replace("T","t");
-                        tim_format1 = start_time;
+                        // The start goes through the same format and back as the current time
+                        // below, so a kickoff shifted into another day still compares by time.
+                        tim_format1 = Other.DateTimeParse(new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul), timeFormat).ToString(cul);
                         Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddYears(0).AddMonths(0).AddDays(Samsung_Clock == "" ? 0 : double.Parse(Samsung_Clock, cul)).Ticks.ToString(cul);
                         dateFormat = "mm/dd/yyyy".ToLower(cul).Replace("m","M");
                         temp_date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
@@ -1818,8 +1827,8 @@ namespace Dbasic
                         {
                             // tim_format1 is the start after the zone and DST shifts, and
                             // tim_format is the current time. Both are tick counts from parsing a
-                            // time-only string, so they compare as times of day only when the
-                            // parser gives both the same date part.
+                            // time-only string, so the parser gives both the same date part and
+                            // they compare as times of day.
                             if ((tim_format1 == "" ? 0 : double.Parse(tim_format1, cul)) >= (tim_format == "" ? 0 : double.Parse(tim_format, cul)))
                             {
                                 // event11 is the fourth line of the record, the same text used as

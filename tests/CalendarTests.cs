@@ -77,4 +77,16 @@ public class CalendarTests
             Assert.Equal(new[] { "A vs B" }, Subjects);
         }
     }
+
+    [Fact]
+    public void AddFailingOnARecordLeavesTheNextAddWorking()
+    {
+        using (Running program = new Running(Running.Records("GMT", "no", "2010-06-11", "14:00:00", "A vs B")))
+        {
+            Assert.StartsWith("An error occurred on sub __main_imagebutton1_click.", program.Raise("__main_imagebutton1", answer: DialogResult.Yes)[1]);
+            File.WriteAllText(Running.Schedule, Running.Shipped);
+            Assert.Equal("FIFA 2010 schedule has been added to the calendar", program.Raise("__main_imagebutton1", answer: DialogResult.Yes)[1]);
+            Assert.Equal(64, Subjects.Length);
+        }
+    }
 }

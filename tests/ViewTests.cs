@@ -83,6 +83,9 @@ public class ViewTests
             Assert.EndsWith("\r\nContinue?", message);
             Assert.Contains("DateTime", message);
             Assert.True(program.Visible("__main_panel1"));
+            File.WriteAllText(Running.Schedule, Running.Shipped);
+            Assert.Empty(program.Raise("__main_menu2"));
+            Assert.Equal(64 * 4, program.Rows.Length);
         }
         using (Running program = new Running(schedule))
         {
