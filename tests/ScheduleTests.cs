@@ -78,11 +78,15 @@ public class ScheduleTests
     }
 
     [Fact]
-    public void KickoffsChangeDayAtTheirOffsetThresholds()
+    public void OffsetsShiftKickoffsAndChangeTheirDayAtThresholds()
     {
         using (Running program = new Running())
         {
             program.Raise("__main_menu2");
+            program.Choose("GMT -3:30");
+            Assert.Equal("1) on 06/11/2010 at 10:30 AM", program.Rows[0]);
+            program.Choose("GMT +6:30");
+            Assert.Equal("1) on 06/11/2010 at 08:30 PM", program.Rows[0]);
             program.Choose("GMT -12");
             Assert.Equal("3) on 06/11/2010 at 11:30 PM", program.Rows[8]);
             program.Choose("GMT +12");
@@ -97,19 +101,6 @@ public class ScheduleTests
             Assert.Equal("2) on 06/11/2010 at 11:30 PM", program.Rows[4]);
             program.Choose("GMT +5:30");
             Assert.Equal("2) on 06/12/2010 at 12:00 AM", program.Rows[4]);
-        }
-    }
-
-    [Fact]
-    public void HalfHourOffsetsShiftByThirtyMinutes()
-    {
-        using (Running program = new Running())
-        {
-            program.Raise("__main_menu2");
-            program.Choose("GMT -3:30");
-            Assert.Equal("1) on 06/11/2010 at 10:30 AM", program.Rows[0]);
-            program.Choose("GMT +6:30");
-            Assert.Equal("1) on 06/11/2010 at 08:30 PM", program.Rows[0]);
         }
     }
 
