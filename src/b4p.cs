@@ -1094,7 +1094,7 @@ namespace Dbasic
             string db = "";
             string dy = "";
             try {
-                Cursor.Current = Convert.ToBoolean("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.WaitCursor;
                 tz = "0";
                 ti = "0";
                 da = "0";
@@ -1362,9 +1362,8 @@ namespace Dbasic
                         GC.Collect();
                     }
                 }
-                // Convert.ToBoolean("false") selects the default cursor. If anything above throws,
-                // ShowError restores the default cursor instead.
-                Cursor.Current = Convert.ToBoolean("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                // If anything above throws, ShowError restores the default cursor instead.
+                Cursor.Current = Cursors.Default;
                 functionReturnValue = "";
             }
             catch (System.Exception e0)
@@ -1380,7 +1379,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_imagebutton2.Visible = Convert.ToBoolean("false".ToLower(cul));
+                __main_imagebutton2.Visible = false;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -1421,7 +1420,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_imagebutton10.Visible = Convert.ToBoolean("true".ToLower(cul));
+                __main_imagebutton10.Visible = true;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -1441,9 +1440,9 @@ namespace Dbasic
             string d1 = "";
             string t1 = "";
             try {
-                __main_panel1.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel2.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel3.Visible = Convert.ToBoolean("false".ToLower(cul));
+                __main_panel1.Visible = false;
+                __main_panel2.Visible = false;
+                __main_panel3.Visible = false;
                 __main_form1.show();
                 // Item order is a contract. Every offset table and the index thresholds 21, 29 and
                 // 32 in the handlers depend on this exact sequence of 33 entries.
@@ -1506,11 +1505,11 @@ namespace Dbasic
                 // one-line file all leave it off.
                 if (LCompareEqual(d1, "yes"))
                 {
-                    __main_checkbox1.Checked = Convert.ToBoolean("true".ToLower(cul));
+                    __main_checkbox1.Checked = true;
                 }
                 else
                 {
-                    __main_checkbox1.Checked = Convert.ToBoolean("false".ToLower(cul));
+                    __main_checkbox1.Checked = false;
                 }
                 return functionReturnValue;
             }
@@ -1548,7 +1547,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_imagebutton9.Visible = Convert.ToBoolean("true".ToLower(cul));
+                __main_imagebutton9.Visible = true;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -1564,9 +1563,9 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_panel1.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel2.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel3.Visible = Convert.ToBoolean("true".ToLower(cul));
+                __main_panel1.Visible = false;
+                __main_panel2.Visible = false;
+                __main_panel3.Visible = true;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -1597,7 +1596,7 @@ namespace Dbasic
             string tim_format1 = "";
             string event_time = "";
             try {
-                Cursor.Current = Convert.ToBoolean("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.WaitCursor;
                 time_zone = "0";
                 comp_clock = "0";
                 Samsung_Clock = "0";
@@ -1847,7 +1846,7 @@ namespace Dbasic
                         GC.Collect();
                     }
                 }
-                Cursor.Current = Convert.ToBoolean("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.Default;
                 functionReturnValue = "";
             }
             catch (System.Exception e0)
@@ -1860,7 +1859,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_imagebutton1.Visible = Convert.ToBoolean("false".ToLower(cul));
+                __main_imagebutton1.Visible = false;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -1889,7 +1888,7 @@ namespace Dbasic
             string tim_format = "";
             string tim_format1 = "";
             try {
-                Cursor.Current = Convert.ToBoolean("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.WaitCursor;
                 time_zone = "0";
                 comp_clock = "0";
                 Samsung_Clock = "0";
@@ -2036,9 +2035,9 @@ namespace Dbasic
                 // "yes" lets __main_combobox1_selectionchanged rebuild the list while this view is
                 // open.
                 __main_label1.@Text = "yes";
-                __main_panel2.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel3.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel1.Visible = Convert.ToBoolean("true".ToLower(cul));
+                __main_panel2.Visible = false;
+                __main_panel3.Visible = false;
+                __main_panel1.Visible = true;
                 if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
                 {
                     htStreams.Add("_main_c1", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010.txt"), System.Text.Encoding.UTF8));
@@ -2126,7 +2125,7 @@ namespace Dbasic
                         GC.Collect();
                     }
                 }
-                Cursor.Current = Convert.ToBoolean("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.Default;
                 functionReturnValue = "";
             }
             catch (System.Exception e)
@@ -2149,7 +2148,7 @@ namespace Dbasic
             string time_zone = "";
             string e0 = "";
             try {
-                Cursor.Current = Convert.ToBoolean("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.WaitCursor;
                 // The display text is saved, not the index; __main_app_start restores it through
                 // Text.
                 time_zone = __main_combobox1.@Text;
@@ -2205,7 +2204,7 @@ namespace Dbasic
                     File.Copy(Path.Combine(b4pdir,"Bkb.txt"), Path.Combine(b4pdir,Path.GetFileName("FIFA_2010.txt")), true);
                     File.Delete(Path.Combine(b4pdir,"Bkb.txt"));
                 }
-                Cursor.Current = Convert.ToBoolean("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.Default;
                 MessageBox.Show("GMT & DLS data have been saved", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString(cul);
                 functionReturnValue = "";
             }
@@ -2243,7 +2242,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_imagebutton2.Visible = Convert.ToBoolean("true".ToLower(cul));
+                __main_imagebutton2.Visible = true;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -2286,9 +2285,9 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_panel1.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel2.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel3.Visible = Convert.ToBoolean("false".ToLower(cul));
+                __main_panel1.Visible = false;
+                __main_panel2.Visible = false;
+                __main_panel3.Visible = false;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -2321,7 +2320,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_imagebutton3.Visible = Convert.ToBoolean("false".ToLower(cul));
+                __main_imagebutton3.Visible = false;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -2334,7 +2333,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_imagebutton3.Visible = Convert.ToBoolean("true".ToLower(cul));
+                __main_imagebutton3.Visible = true;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -2371,9 +2370,9 @@ namespace Dbasic
             string functionReturnValue = "";
             try {
                 __main_label1.@Text = "no";
-                __main_panel1.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel2.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel3.Visible = Convert.ToBoolean("false".ToLower(cul));
+                __main_panel1.Visible = false;
+                __main_panel2.Visible = false;
+                __main_panel3.Visible = false;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -2396,7 +2395,7 @@ namespace Dbasic
             try {
                 if (MessageBox.Show("Is it OK to remove all FIFA World Cup 2010 games from your device calendar?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    Cursor.Current = Convert.ToBoolean("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    Cursor.Current = Cursors.WaitCursor;
                     htControls.Remove("__main_pimcol");
                     __main_pimcol = new Dbasic.Email.PimCollection("Appointments");
                     htControls.Add("__main_pimcol", __main_pimcol);
@@ -2476,7 +2475,7 @@ namespace Dbasic
                             GC.Collect();
                         }
                     }
-                    Cursor.Current = Convert.ToBoolean("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    Cursor.Current = Cursors.Default;
                     MessageBox.Show("FIFA 2010 schedule has been removed from the calendar", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString(cul);
                 }
                 functionReturnValue = "";
@@ -2558,15 +2557,15 @@ namespace Dbasic
             try {
                 if (__main_panel2.Visible.ToString(cul).ToLower(cul) == "true")
                 {
-                    __main_panel1.Visible = Convert.ToBoolean("false".ToLower(cul));
-                    __main_panel2.Visible = Convert.ToBoolean("false".ToLower(cul));
-                    __main_panel3.Visible = Convert.ToBoolean("false".ToLower(cul));
+                    __main_panel1.Visible = false;
+                    __main_panel2.Visible = false;
+                    __main_panel3.Visible = false;
                 }
                 else
                 {
-                    __main_panel1.Visible = Convert.ToBoolean("false".ToLower(cul));
-                    __main_panel3.Visible = Convert.ToBoolean("false".ToLower(cul));
-                    __main_panel2.Visible = Convert.ToBoolean("true".ToLower(cul));
+                    __main_panel1.Visible = false;
+                    __main_panel3.Visible = false;
+                    __main_panel2.Visible = true;
                 }
                 return functionReturnValue;
             }
@@ -2580,7 +2579,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_imagebutton9.Visible = Convert.ToBoolean("false".ToLower(cul));
+                __main_imagebutton9.Visible = false;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -2612,7 +2611,7 @@ namespace Dbasic
                 // is written.
                 if (MessageBox.Show("Is it OK to add all FIFA World Cup 2010 games to your device calendar? Please make sure that GMT time difference is selected correctly before you press YES {" + __main_combobox1.@Text + "}", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    Cursor.Current = Convert.ToBoolean("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    Cursor.Current = Cursors.WaitCursor;
                     // Hashtable.Remove does nothing when the key is absent, so this Remove/Add
                     // pair never throws on a duplicate name.
                     htControls.Remove("__main_pimcol");
@@ -2967,7 +2966,7 @@ namespace Dbasic
                             __main_appointment.Duration = (120);
                             __main_appointment.ReminderMinutesBeforeStart = (10);
                             __main_appointment.Categories = "Private";
-                            __main_appointment.ReminderSet = Convert.ToBoolean("true".ToLower(cul));
+                            __main_appointment.ReminderSet = true;
                             // The time of day is the shifted start ticks modulo TicksPerDay. This
                             // drops whatever date the time parse carried, so the calendar date
                             // comes only from Event_Date, which already holds the day shift.
@@ -2984,7 +2983,7 @@ namespace Dbasic
                             GC.Collect();
                         }
                     }
-                    Cursor.Current = Convert.ToBoolean("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    Cursor.Current = Cursors.Default;
                     MessageBox.Show("FIFA 2010 schedule has been added to the calendar", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString(cul);
                 }
                 functionReturnValue = "";
@@ -3000,7 +2999,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_imagebutton1.Visible = Convert.ToBoolean("true".ToLower(cul));
+                __main_imagebutton1.Visible = true;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -3013,9 +3012,9 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_panel1.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel2.Visible = Convert.ToBoolean("false".ToLower(cul));
-                __main_panel3.Visible = Convert.ToBoolean("false".ToLower(cul));
+                __main_panel1.Visible = false;
+                __main_panel2.Visible = false;
+                __main_panel3.Visible = false;
                 return functionReturnValue;
             }
             catch (System.Exception e)
@@ -3114,7 +3113,7 @@ namespace Dbasic
                 // "Label1" and nothing is rebuilt.
                 if (__main_label1.@Text == "yes")
                 {
-                    Cursor.Current = Convert.ToBoolean("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    Cursor.Current = Cursors.WaitCursor;
                     time_zone = "0";
                     zone_difference = "0";
                     time_difference = "0";
@@ -3348,7 +3347,7 @@ namespace Dbasic
                             GC.Collect();
                         }
                     }
-                    Cursor.Current = Convert.ToBoolean("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    Cursor.Current = Cursors.Default;
                 }
                 functionReturnValue = "";
             }
@@ -3363,7 +3362,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_imagebutton10.Visible = Convert.ToBoolean("false".ToLower(cul));
+                __main_imagebutton10.Visible = false;
                 return functionReturnValue;
             }
             catch (System.Exception e)
