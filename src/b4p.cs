@@ -1244,7 +1244,7 @@ namespace Dbasic
                 }
                 // Cleared before the file check, so a missing schedule file leaves the list empty.
                 __main_listbox1.Items.Clear();
-                if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")))
                 {
                     // Hashtable.Add throws when the key is already present, so "_main_c1" must
                     // have been closed and removed by the handler that used it before, or by
@@ -1318,7 +1318,7 @@ namespace Dbasic
                         // et is the zone-shifted time in "HH:mm:ss", taken before the DST hour.
                         // The midnight test below needs this pre-DST value.
                         et = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).ToString(timeFormat, cul);
-                        if (__main_checkbox1.Checked.ToString(cul).ToLower(cul) == "true")
+                        if (__main_checkbox1.Checked)
                         {
                             // DST pushes 23:00, 23:30 and 23:45 past midnight, moving the date one
                             // day forward. For index 0 the earlier -1 is cancelled instead, since
@@ -1394,11 +1394,11 @@ namespace Dbasic
             try {
                 // Path.Combine returns its second argument when that argument is rooted, so this
                 // checks the absolute \Windows path and b4pdir plays no part.
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"https://www.paypal.com/");
                 }
-                else if (File.Exists(Path.Combine(b4pdir,@"\Windows\iexplore.exe")).ToString(cul).ToLower(cul) == "true")
+                else if (File.Exists(Path.Combine(b4pdir,@"\Windows\iexplore.exe")))
                 {
                     Other.Shell(@"\Windows\iexplore.exe", @"https://www.paypal.com/");
                 }
@@ -1482,7 +1482,7 @@ namespace Dbasic
                 __main_combobox1.Items.Add("GMT +13");
                 // Only the two header lines are read; the schedule records are left for the
                 // handlers.
-                if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")))
                 {
                     htStreams.Add("_main_c4", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010.txt"), System.Text.Encoding.UTF8));
                     st1 = ((StreamReader)htStreams["_main_c4"]).ReadLine();
@@ -1527,7 +1527,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"http://www.fifa.com/worldcup/standings/");
                 }
@@ -1739,7 +1739,7 @@ namespace Dbasic
                 {
                     comp_clock = "13";
                 }
-                if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")))
                 {
                     htStreams.Add("_main_c1", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010.txt"), System.Text.Encoding.UTF8));
                     e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
@@ -1791,7 +1791,7 @@ namespace Dbasic
                         if (LCompareEqual(s_event, "@eof@")) break;
                         start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(comp_clock == "" ? 0 : double.Parse(comp_clock, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).AddSeconds(0).Ticks.ToString(cul);
                         event_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
-                        if (__main_checkbox1.Checked.ToString(cul).ToLower(cul) == "true")
+                        if (__main_checkbox1.Checked)
                         {
                             if (LCompareEqual(event_time, "23:00:00") || LCompareEqual(event_time, "23:30:00") || LCompareEqual(event_time, "23:45:00"))
                             {
@@ -2038,7 +2038,7 @@ namespace Dbasic
                 __main_panel2.Visible = false;
                 __main_panel3.Visible = false;
                 __main_panel1.Visible = true;
-                if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")))
                 {
                     htStreams.Add("_main_c1", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010.txt"), System.Text.Encoding.UTF8));
                     e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
@@ -2091,7 +2091,7 @@ namespace Dbasic
                         if (LCompareEqual(s_event, "@eof@")) break;
                         start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(comp_clock == "" ? 0 : double.Parse(comp_clock, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).AddSeconds(0).Ticks.ToString(cul);
                         tim_format1 = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
-                        if (__main_checkbox1.Checked.ToString(cul).ToLower(cul) == "true")
+                        if (__main_checkbox1.Checked)
                         {
                             if (LCompareEqual(tim_format1, "23:00:00") || LCompareEqual(tim_format1, "23:30:00") || LCompareEqual(tim_format1, "23:45:00"))
                             {
@@ -2152,7 +2152,7 @@ namespace Dbasic
                 // The display text is saved, not the index; __main_app_start restores it through
                 // Text.
                 time_zone = __main_combobox1.@Text;
-                if (__main_checkbox1.Checked.ToString(cul).ToLower(cul) == "true")
+                if (__main_checkbox1.Checked)
                 {
                     wfn = "yes";
                 }
@@ -2160,7 +2160,7 @@ namespace Dbasic
                 {
                     wfn = "no";
                 }
-                if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")))
                 {
                     // false opens the temporary file for overwrite, so content from an earlier
                     // interrupted save is discarded.
@@ -2219,7 +2219,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"http://www.fifa.com/worldcup/matches/");
                 }
@@ -2258,11 +2258,11 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"http://worldcup-schedule.example/");
                 }
-                else if (File.Exists(Path.Combine(b4pdir,@"\Windows\iexplore.exe")).ToString(cul).ToLower(cul) == "true")
+                else if (File.Exists(Path.Combine(b4pdir,@"\Windows\iexplore.exe")))
                 {
                     Other.Shell(@"\Windows\iexplore.exe", @"http://worldcup-schedule.example/");
                 }
@@ -2300,7 +2300,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"http://www.fifa.com/worldcup/standings/");
                 }
@@ -2346,7 +2346,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"http://www.fifa.com/worldcup/standings/");
                 }
@@ -2402,7 +2402,7 @@ namespace Dbasic
                     if (!CEnhancedObject.htShemotAzamim.Contains(__main_pimcol)) CEnhancedObject.htShemotAzamim.Add(__main_pimcol, "__main_pimcol");
                     // Skipped when the old file does not exist; the current file is still
                     // processed below.
-                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010_OLD.txt")).ToString(cul).ToLower(cul) == "true")
+                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010_OLD.txt")))
                     {
                         htStreams.Add("_main_d3", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010_OLD.txt"), System.Text.Encoding.UTF8));
                         e1 = ((StreamReader)htStreams["_main_d3"]).ReadLine();
@@ -2438,7 +2438,7 @@ namespace Dbasic
                             GC.Collect();
                         }
                     }
-                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
+                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")))
                     {
                         htStreams.Add("_main_d4", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010.txt"), System.Text.Encoding.UTF8));
                         e1 = ((StreamReader)htStreams["_main_d4"]).ReadLine();
@@ -2491,7 +2491,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"http://www.fifa.com/worldcup/standings/");
                 }
@@ -2511,7 +2511,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"http://www.fifa.com/worldcup/standings/");
                 }
@@ -2531,7 +2531,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"http://www.fifa.com/worldcup/standings/");
                 }
@@ -2555,7 +2555,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (__main_panel2.Visible.ToString(cul).ToLower(cul) == "true")
+                if (__main_panel2.Visible)
                 {
                     __main_panel1.Visible = false;
                     __main_panel2.Visible = false;
@@ -2623,7 +2623,7 @@ namespace Dbasic
                     // Subjects listed in the older schedule file are removed first, then those
                     // from the current file. Adding again therefore starts from a calendar without
                     // the earlier entries, up to one copy per subject per file.
-                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010_OLD.txt")).ToString(cul).ToLower(cul) == "true")
+                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010_OLD.txt")))
                     {
                         htStreams.Add("_main_d1", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010_OLD.txt"), System.Text.Encoding.UTF8));
                         e1 = ((StreamReader)htStreams["_main_d1"]).ReadLine();
@@ -2665,7 +2665,7 @@ namespace Dbasic
                             GC.Collect();
                         }
                     }
-                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
+                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")))
                     {
                         htStreams.Add("_main_d2", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010.txt"), System.Text.Encoding.UTF8));
                         e1 = ((StreamReader)htStreams["_main_d2"]).ReadLine();
@@ -2845,7 +2845,7 @@ namespace Dbasic
                     {
                         zone_difference = "13";
                     }
-                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
+                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")))
                     {
                         htStreams.Add("_main_c1", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010.txt"), System.Text.Encoding.UTF8));
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
@@ -2917,7 +2917,7 @@ namespace Dbasic
                             // the half hour is subtracted, not added.
                             start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(zone_difference == "" ? 0 : double.Parse(zone_difference, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).AddSeconds(0).Ticks.ToString(cul);
                             tim_format = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
-                            if (__main_checkbox1.Checked.ToString(cul).ToLower(cul) == "true")
+                            if (__main_checkbox1.Checked)
                             {
                                 // With DST on, one hour is added after the zone shift. A shifted
                                 // time of 23:00, 23:30 or 23:45 then passes midnight and the date
@@ -3051,7 +3051,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"http://www.fifa.com/worldcup/standings/");
                 }
@@ -3071,7 +3071,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")).ToString(cul).ToLower(cul) == "true")
+                if (File.Exists(Path.Combine(b4pdir,@"\Windows\OperaL.exe")))
                 {
                     Other.Shell(@"\Windows\OperaL.exe", @"http://www.fifa.com/worldcup/standings/");
                 }
@@ -3257,7 +3257,7 @@ namespace Dbasic
                         zone_difference = "13";
                     }
                     __main_listbox1.Items.Clear();
-                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")).ToString(cul).ToLower(cul) == "true")
+                    if (File.Exists(Path.Combine(b4pdir,"FIFA_2010.txt")))
                     {
                         htStreams.Add("_main_c1", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010.txt"), System.Text.Encoding.UTF8));
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
@@ -3312,7 +3312,7 @@ namespace Dbasic
                             if (LCompareEqual(s_event, "@eof@")) break;
                             start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(zone_difference == "" ? 0 : double.Parse(zone_difference, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).AddSeconds(0).Ticks.ToString(cul);
                             Event_Time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
-                            if (__main_checkbox1.Checked.ToString(cul).ToLower(cul) == "true")
+                            if (__main_checkbox1.Checked)
                             {
                                 // DST pushes these three times past midnight. For index 0 the -1
                                 // from 11:30 is cancelled, since 23:30 plus one hour is 00:30 on
