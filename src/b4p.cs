@@ -176,7 +176,7 @@ namespace Dbasic
             {
                 object control = entry.Value;
                 // The main form is not closed here; closing it is the caller's step.
-                if (control is CEnhancedForm && control != (object)mainForm)
+                if (control is CEnhancedForm && control != mainForm)
                 {
                     ((CEnhancedForm)control).Close();
                 }
@@ -1404,10 +1404,10 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("There are no internet browsers available!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("There are no internet browsers available!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 // Shown after either branch, including when no browser was found.
-                MessageBox.Show("Thank you for your donation, please donate to donations@worldcup-schedule.example through PayPal.com", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString(cul);
+                MessageBox.Show("Thank you for your donation, please donate to donations@worldcup-schedule.example through PayPal.com", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                 functionReturnValue = "";
             }
             catch (System.Exception e0)
@@ -1533,7 +1533,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 return functionReturnValue;
             }
@@ -1832,13 +1832,13 @@ namespace Dbasic
                             {
                                 // event11 is the fourth line of the record, the same text used as
                                 // the appointment subject.
-                                MessageBox.Show(event11, "Next Game", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString(cul);
+                                MessageBox.Show(event11, "Next Game", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                             }
                         }
                     }
                     // Shown once the whole file has been scanned, however many match dialogs came
                     // before it.
-                    MessageBox.Show("There are no more games today!", "Next Game", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("There are no more games today!", "Next Game", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     if (htStreams.Contains("_main_c1"))
                     {
                         ((IStream)htStreams["_main_c1"]).Close();
@@ -2034,7 +2034,7 @@ namespace Dbasic
                 __main_listbox1.Items.Clear();
                 // "yes" lets __main_combobox1_selectionchanged rebuild the list while this view is
                 // open.
-                __main_label1.@Text = "yes";
+                __main_label1.Text = "yes";
                 __main_panel2.Visible = false;
                 __main_panel3.Visible = false;
                 __main_panel1.Visible = true;
@@ -2151,7 +2151,7 @@ namespace Dbasic
                 Cursor.Current = Cursors.WaitCursor;
                 // The display text is saved, not the index; __main_app_start restores it through
                 // Text.
-                time_zone = __main_combobox1.@Text;
+                time_zone = __main_combobox1.Text;
                 if (__main_checkbox1.Checked)
                 {
                     wfn = "yes";
@@ -2205,7 +2205,7 @@ namespace Dbasic
                     File.Delete(Path.Combine(b4pdir,"Bkb.txt"));
                 }
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show("GMT & DLS data have been saved", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString(cul);
+                MessageBox.Show("GMT & DLS data have been saved", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                 functionReturnValue = "";
             }
             catch (System.Exception e)
@@ -2225,7 +2225,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 functionReturnValue = "";
             }
@@ -2268,7 +2268,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("There are no internet browsers available!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("There are no internet browsers available!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 return functionReturnValue;
             }
@@ -2306,7 +2306,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 return functionReturnValue;
             }
@@ -2352,7 +2352,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 return functionReturnValue;
             }
@@ -2369,7 +2369,7 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             try {
-                __main_label1.@Text = "no";
+                __main_label1.Text = "no";
                 __main_panel1.Visible = false;
                 __main_panel2.Visible = false;
                 __main_panel3.Visible = false;
@@ -2476,7 +2476,7 @@ namespace Dbasic
                         }
                     }
                     Cursor.Current = Cursors.Default;
-                    MessageBox.Show("FIFA 2010 schedule has been removed from the calendar", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("FIFA 2010 schedule has been removed from the calendar", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                 }
                 functionReturnValue = "";
             }
@@ -2497,7 +2497,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 return functionReturnValue;
             }
@@ -2517,7 +2517,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 return functionReturnValue;
             }
@@ -2537,7 +2537,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 return functionReturnValue;
             }
@@ -2609,7 +2609,7 @@ namespace Dbasic
             try {
                 // The prompt shows the combo text so the offset in use is visible before anything
                 // is written.
-                if (MessageBox.Show("Is it OK to add all FIFA World Cup 2010 games to your device calendar? Please make sure that GMT time difference is selected correctly before you press YES {" + __main_combobox1.@Text + "}", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                if (MessageBox.Show("Is it OK to add all FIFA World Cup 2010 games to your device calendar? Please make sure that GMT time difference is selected correctly before you press YES {" + __main_combobox1.Text + "}", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     // Hashtable.Remove does nothing when the key is absent, so this Remove/Add
@@ -2984,7 +2984,7 @@ namespace Dbasic
                         }
                     }
                     Cursor.Current = Cursors.Default;
-                    MessageBox.Show("FIFA 2010 schedule has been added to the calendar", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("FIFA 2010 schedule has been added to the calendar", "Note", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                 }
                 functionReturnValue = "";
             }
@@ -3057,7 +3057,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 return functionReturnValue;
             }
@@ -3077,7 +3077,7 @@ namespace Dbasic
                 }
                 else
                 {
-                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString(cul);
+                    MessageBox.Show("Opera Mobile browsers dose not exist!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 return functionReturnValue;
             }
@@ -3111,7 +3111,7 @@ namespace Dbasic
                 // it to "yes" and __main_imagebutton5_click sets it to "no", so the list is
                 // rebuilt only while the view was opened through the menu. At startup it reads
                 // "Label1" and nothing is rebuilt.
-                if (__main_label1.@Text == "yes")
+                if (__main_label1.Text == "yes")
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     time_zone = "0";
