@@ -1271,8 +1271,8 @@ namespace Dbasic
                         // The format field is set to 24-hour "HH:mm:ss" to parse the kickoff and
                         // test it, then to 12-hour "hh:mm tt" for display further down. It must be
                         // reset here for every record, because the previous record left it in
-                        // display form. The Replace calls leave both strings unchanged.
-                        timeFormat = "HH:mm:ss".Replace("M","m").Replace("S","s").Replace("T","t");
+                        // display form.
+                        timeFormat = "HH:mm:ss";
                         // 11:30 changes day only for GMT -12 (23:30 the day before) and GMT +13
                         // (00:30 the day after).
                         if (LCompareEqual(dt, "11:30:00"))
@@ -1339,14 +1339,13 @@ namespace Dbasic
                             st = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).AddHours(1).AddMinutes(0).AddSeconds(0).Ticks.ToString(cul);
                         }
                         // With the en-US culture, "tt" gives AM/PM whatever the device language.
-                        timeFormat = "hh:mm tt".Replace("M","m").Replace("S","s").Replace("T","t");
+                        timeFormat = "hh:mm tt";
                         event0 = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).ToString(timeFormat, cul);
                         // da is a whole number of days, -1, 0 or 1; AddYears(0) and AddMonths(0)
                         // leave the date as it is.
                         d = new DateTime((long)(d == "" ? 0 : double.Parse(d, cul))).AddYears(0).AddMonths(0).AddDays(da == "" ? 0 : double.Parse(da, cul)).Ticks.ToString(cul);
-                        // Lowercasing and then replacing "m" with "M" yields "MM/dd/yyyy", the
-                        // same format used to parse the date.
-                        dateFormat = "mm/dd/yyyy".ToLower(cul).Replace("m","M");
+                        // The same format is used to parse the date.
+                        dateFormat = "MM/dd/yyyy";
                         d = new DateTime((long)(d == "" ? 0 : double.Parse(d, cul))).ToString(dateFormat, cul);
                         // Each record becomes four list rows: number with shifted date and time,
                         // the two text lines, and a separator.
@@ -1759,7 +1758,7 @@ namespace Dbasic
                         s_event = e1 == null ? "@eof@" : e1;
                         // Reset to the 24-hour form for parsing. The previous record, or another
                         // handler, may have left the 12-hour display form.
-                        timeFormat = "HH:mm:ss".Replace("M","m").Replace("S","s").Replace("T","t");
+                        timeFormat = "HH:mm:ss";
                         if (LCompareEqual(s_event, "11:30:00"))
                         {
                             if (__main_combobox1.SelectedIndex.ToString(cul) == "0")
@@ -1808,12 +1807,12 @@ namespace Dbasic
                         }
                         // The 12-hour format set here is also what the current time is formatted
                         // and parsed with below.
-                        timeFormat = "hh:mm tt".Replace("M","m").Replace("S","s").Replace("T","t");
+                        timeFormat = "hh:mm tt";
                         // The start goes through the same format and back as the current time
                         // below, so a kickoff shifted into another day still compares by time.
                         tim_format1 = Other.DateTimeParse(new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul), timeFormat).ToString(cul);
                         Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddYears(0).AddMonths(0).AddDays(Samsung_Clock == "" ? 0 : double.Parse(Samsung_Clock, cul)).Ticks.ToString(cul);
-                        dateFormat = "mm/dd/yyyy".ToLower(cul).Replace("m","M");
+                        dateFormat = "MM/dd/yyyy";
                         temp_date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
                         // The current time goes through the 12-hour display format and back, which
                         // drops the seconds. A match starting in the current minute still counts
@@ -2058,7 +2057,7 @@ namespace Dbasic
                         s_event = e1 == null ? "@eof@" : e1;
                         // Reset to 24-hour parsing for each record, because the display step below
                         // switches the field to 12-hour.
-                        timeFormat = "HH:mm:ss".Replace("M","m").Replace("S","s").Replace("T","t");
+                        timeFormat = "HH:mm:ss";
                         if (LCompareEqual(s_event, "11:30:00"))
                         {
                             if (__main_combobox1.SelectedIndex.ToString(cul) == "0")
@@ -2108,10 +2107,10 @@ namespace Dbasic
                             // pre-DST time.
                             start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).AddMinutes(0).AddSeconds(0).Ticks.ToString(cul);
                         }
-                        timeFormat = "hh:mm tt".Replace("M","m").Replace("S","s").Replace("T","t");
+                        timeFormat = "hh:mm tt";
                         tim_format = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
                         Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddYears(0).AddMonths(0).AddDays(Samsung_Clock == "" ? 0 : double.Parse(Samsung_Clock, cul)).Ticks.ToString(cul);
-                        dateFormat = "mm/dd/yyyy".ToLower(cul).Replace("m","M");
+                        dateFormat = "MM/dd/yyyy";
                         Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
                         __main_listbox1.Items.Add(event12 + ") on " + Event_Date + " at " + tim_format);
                         __main_listbox1.Items.Add(event11);
@@ -2871,7 +2870,7 @@ namespace Dbasic
                             s_event = e1 == null ? "@eof@" : e1;
                             // Reset to 24-hour parsing each record. This handler never switches to
                             // the 12-hour form, so the field stays "HH:mm:ss" afterwards.
-                            timeFormat = "HH:mm:ss".Replace("M","m").Replace("S","s").Replace("T","t");
+                            timeFormat = "HH:mm:ss";
                             // Kickoff times are matched as exact "HH:mm:ss" strings, so the file
                             // must write them with seconds. 11:30:00 changes day only at the two
                             // ends of the offset list. Index 0 (GMT -12) gives 23:30 the day
@@ -2942,7 +2941,7 @@ namespace Dbasic
                             // time_difference is a whole number of days that moves the date when
                             // the zone or DST hour carried the kickoff across midnight.
                             Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddYears(0).AddMonths(0).AddDays(time_difference == "" ? 0 : double.Parse(time_difference, cul)).Ticks.ToString(cul);
-                            dateFormat = "mm/dd/yyyy".ToLower(cul).Replace("m","M");
+                            dateFormat = "MM/dd/yyyy";
                             // Formatting to "MM/dd/yyyy" and parsing back below leaves the date at
                             // midnight, so the time of day comes only from start_time.
                             Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
@@ -3278,7 +3277,7 @@ namespace Dbasic
                             s_event = e1 == null ? "@eof@" : e1;
                             // Back to 24-hour parsing for each record, because the display step
                             // below switches the field to 12-hour.
-                            timeFormat = "HH:mm:ss".Replace("M","m").Replace("S","s").Replace("T","t");
+                            timeFormat = "HH:mm:ss";
                             if (LCompareEqual(s_event, "11:30:00"))
                             {
                                 if (__main_combobox1.SelectedIndex.ToString(cul) == "0")
@@ -3330,10 +3329,10 @@ namespace Dbasic
                                 }
                                 start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).AddMinutes(0).AddSeconds(0).Ticks.ToString(cul);
                             }
-                            timeFormat = "hh:mm tt".Replace("M","m").Replace("S","s").Replace("T","t");
+                            timeFormat = "hh:mm tt";
                             tim_format1 = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
                             Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddYears(0).AddMonths(0).AddDays(time_difference == "" ? 0 : double.Parse(time_difference, cul)).Ticks.ToString(cul);
-                            dateFormat = "mm/dd/yyyy".ToLower(cul).Replace("m","M");
+                            dateFormat = "MM/dd/yyyy";
                             Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
                             __main_listbox1.Items.Add(event12 + ") on " + Event_Date + " at " + tim_format1);
                             __main_listbox1.Items.Add(event11);
