@@ -1314,7 +1314,7 @@ namespace Dbasic
                         // is exact to 128 ticks. Whole minutes are multiples of 600,000,000 ticks,
                         // which is a multiple of 512, so minute values survive the round trip
                         // unchanged.
-                        st = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).AddHours(ti == "" ? 0 : double.Parse(ti, cul)).AddMinutes(tz == "" ? 0 : double.Parse(tz, cul)).AddSeconds(0).Ticks.ToString(cul);
+                        st = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).AddHours(ti == "" ? 0 : double.Parse(ti, cul)).AddMinutes(tz == "" ? 0 : double.Parse(tz, cul)).Ticks.ToString(cul);
                         // et is the zone-shifted time in "HH:mm:ss", taken before the DST hour.
                         // The midnight test below needs this pre-DST value.
                         et = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).ToString(timeFormat, cul);
@@ -1336,14 +1336,13 @@ namespace Dbasic
                             }
                             // The extra hour is added to every match when DST is on, not only to
                             // those near midnight.
-                            st = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).AddHours(1).AddMinutes(0).AddSeconds(0).Ticks.ToString(cul);
+                            st = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).AddHours(1).Ticks.ToString(cul);
                         }
                         // With the en-US culture, "tt" gives AM/PM whatever the device language.
                         timeFormat = "hh:mm tt";
                         event0 = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).ToString(timeFormat, cul);
-                        // da is a whole number of days, -1, 0 or 1; AddYears(0) and AddMonths(0)
-                        // leave the date as it is.
-                        d = new DateTime((long)(d == "" ? 0 : double.Parse(d, cul))).AddYears(0).AddMonths(0).AddDays(da == "" ? 0 : double.Parse(da, cul)).Ticks.ToString(cul);
+                        // da is a whole number of days, -1, 0 or 1.
+                        d = new DateTime((long)(d == "" ? 0 : double.Parse(d, cul))).AddDays(da == "" ? 0 : double.Parse(da, cul)).Ticks.ToString(cul);
                         // The same format is used to parse the date.
                         dateFormat = "MM/dd/yyyy";
                         d = new DateTime((long)(d == "" ? 0 : double.Parse(d, cul))).ToString(dateFormat, cul);
@@ -1788,7 +1787,7 @@ namespace Dbasic
                         s_event = e1 == null ? "@eof@" : e1;
                         // A record without a sixth line is not checked.
                         if (LCompareEqual(s_event, "@eof@")) break;
-                        start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(comp_clock == "" ? 0 : double.Parse(comp_clock, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).AddSeconds(0).Ticks.ToString(cul);
+                        start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(comp_clock == "" ? 0 : double.Parse(comp_clock, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).Ticks.ToString(cul);
                         event_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
                         if (__main_checkbox1.Checked)
                         {
@@ -1803,7 +1802,7 @@ namespace Dbasic
                                     Samsung_Clock = "1";
                                 }
                             }
-                            start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).AddMinutes(0).AddSeconds(0).Ticks.ToString(cul);
+                            start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).Ticks.ToString(cul);
                         }
                         // The 12-hour format set here is also what the current time is formatted
                         // and parsed with below.
@@ -1811,7 +1810,7 @@ namespace Dbasic
                         // The start goes through the same format and back as the current time
                         // below, so a kickoff shifted into another day still compares by time.
                         tim_format1 = Other.DateTimeParse(new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul), timeFormat).ToString(cul);
-                        Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddYears(0).AddMonths(0).AddDays(Samsung_Clock == "" ? 0 : double.Parse(Samsung_Clock, cul)).Ticks.ToString(cul);
+                        Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddDays(Samsung_Clock == "" ? 0 : double.Parse(Samsung_Clock, cul)).Ticks.ToString(cul);
                         dateFormat = "MM/dd/yyyy";
                         temp_date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
                         // The current time goes through the 12-hour display format and back, which
@@ -2088,7 +2087,7 @@ namespace Dbasic
                         s_event = e1 == null ? "@eof@" : e1;
                         // The last record is listed only when its sixth line exists.
                         if (LCompareEqual(s_event, "@eof@")) break;
-                        start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(comp_clock == "" ? 0 : double.Parse(comp_clock, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).AddSeconds(0).Ticks.ToString(cul);
+                        start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(comp_clock == "" ? 0 : double.Parse(comp_clock, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).Ticks.ToString(cul);
                         tim_format1 = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
                         if (__main_checkbox1.Checked)
                         {
@@ -2105,11 +2104,11 @@ namespace Dbasic
                             }
                             // The DST hour is added after the midnight test, which runs on the
                             // pre-DST time.
-                            start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).AddMinutes(0).AddSeconds(0).Ticks.ToString(cul);
+                            start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).Ticks.ToString(cul);
                         }
                         timeFormat = "hh:mm tt";
                         tim_format = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
-                        Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddYears(0).AddMonths(0).AddDays(Samsung_Clock == "" ? 0 : double.Parse(Samsung_Clock, cul)).Ticks.ToString(cul);
+                        Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddDays(Samsung_Clock == "" ? 0 : double.Parse(Samsung_Clock, cul)).Ticks.ToString(cul);
                         dateFormat = "MM/dd/yyyy";
                         Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
                         __main_listbox1.Items.Add(event12 + ") on " + Event_Date + " at " + tim_format);
@@ -2914,7 +2913,7 @@ namespace Dbasic
                             // Zone shift is the whole hours in zone_difference plus the minutes in
                             // time_zone. For GMT -3:30 both are negative (-3 h and -30 min), so
                             // the half hour is subtracted, not added.
-                            start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(zone_difference == "" ? 0 : double.Parse(zone_difference, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).AddSeconds(0).Ticks.ToString(cul);
+                            start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(zone_difference == "" ? 0 : double.Parse(zone_difference, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).Ticks.ToString(cul);
                             tim_format = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
                             if (__main_checkbox1.Checked)
                             {
@@ -2936,11 +2935,11 @@ namespace Dbasic
                                         time_difference = "1";
                                     }
                                 }
-                                start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).AddMinutes(0).AddSeconds(0).Ticks.ToString(cul);
+                                start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).Ticks.ToString(cul);
                             }
                             // time_difference is a whole number of days that moves the date when
                             // the zone or DST hour carried the kickoff across midnight.
-                            Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddYears(0).AddMonths(0).AddDays(time_difference == "" ? 0 : double.Parse(time_difference, cul)).Ticks.ToString(cul);
+                            Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddDays(time_difference == "" ? 0 : double.Parse(time_difference, cul)).Ticks.ToString(cul);
                             dateFormat = "MM/dd/yyyy";
                             // Formatting to "MM/dd/yyyy" and parsing back below leaves the date at
                             // midnight, so the time of day comes only from start_time.
@@ -3309,7 +3308,7 @@ namespace Dbasic
                             e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             if (LCompareEqual(s_event, "@eof@")) break;
-                            start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(zone_difference == "" ? 0 : double.Parse(zone_difference, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).AddSeconds(0).Ticks.ToString(cul);
+                            start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(zone_difference == "" ? 0 : double.Parse(zone_difference, cul)).AddMinutes(time_zone == "" ? 0 : double.Parse(time_zone, cul)).Ticks.ToString(cul);
                             Event_Time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
                             if (__main_checkbox1.Checked)
                             {
@@ -3327,11 +3326,11 @@ namespace Dbasic
                                         time_difference = "1";
                                     }
                                 }
-                                start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).AddMinutes(0).AddSeconds(0).Ticks.ToString(cul);
+                                start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).Ticks.ToString(cul);
                             }
                             timeFormat = "hh:mm tt";
                             tim_format1 = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
-                            Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddYears(0).AddMonths(0).AddDays(time_difference == "" ? 0 : double.Parse(time_difference, cul)).Ticks.ToString(cul);
+                            Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddDays(time_difference == "" ? 0 : double.Parse(time_difference, cul)).Ticks.ToString(cul);
                             dateFormat = "MM/dd/yyyy";
                             Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
                             __main_listbox1.Items.Add(event12 + ") on " + Event_Date + " at " + tim_format1);
