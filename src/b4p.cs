@@ -1082,17 +1082,17 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             string ti = "";
-            string st = "";
-            string et = "";
-            string event0 = "";
-            string d = "";
-            string dt = "";
-            string e = "";
-            string dc = "";
+            string start_time = "";
+            string Event_Time = "";
+            string tim_format1 = "";
+            string Event_Date = "";
+            string s_event = "";
+            string e1 = "";
+            string event11 = "";
             string tz = "";
             string da = "";
-            string db = "";
-            string dy = "";
+            string event0 = "";
+            string event12 = "";
             try {
                 Cursor.Current = Cursors.WaitCursor;
                 tz = "0";
@@ -1252,22 +1252,22 @@ namespace Dbasic
                     htStreams.Add("_main_c1", new CStreamReader(Path.Combine(b4pdir,"FIFA_2010.txt"),System.Text.Encoding.UTF8));
                     // The two header lines (saved offset text and DST flag) are read and ignored
                     // here.
-                    e = ((StreamReader)htStreams["_main_c1"]).ReadLine();
-                    dt = e == null ? "@eof@" : e;
-                    e = ((StreamReader)htStreams["_main_c1"]).ReadLine();
-                    dt = e == null ? "@eof@" : e;
-                    while (!LCompareEqual(dt, "@eof@"))
+                    e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
+                    s_event = e1 == null ? "@eof@" : e1;
+                    e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
+                    s_event = e1 == null ? "@eof@" : e1;
+                    while (!LCompareEqual(s_event, "@eof@"))
                     {
                         // Reset per record so one match's day shift does not carry into the next.
                         da = "0";
-                        e = ((StreamReader)htStreams["_main_c1"]).ReadLine();
-                        dt = e == null ? "@eof@" : e;
-                        dy = dt;
-                        e = ((StreamReader)htStreams["_main_c1"]).ReadLine();
-                        dt = e == null ? "@eof@" : e;
-                        d = Other.DateTimeParse(dt, dateFormat).ToString(cul);
-                        e = ((StreamReader)htStreams["_main_c1"]).ReadLine();
-                        dt = e == null ? "@eof@" : e;
+                        e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
+                        s_event = e1 == null ? "@eof@" : e1;
+                        event12 = s_event;
+                        e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
+                        s_event = e1 == null ? "@eof@" : e1;
+                        Event_Date = Other.DateTimeParse(s_event, dateFormat).ToString(cul);
+                        e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
+                        s_event = e1 == null ? "@eof@" : e1;
                         // The format field is set to 24-hour "HH:mm:ss" to parse the kickoff and
                         // test it, then to 12-hour "hh:mm tt" for display further down. It must be
                         // reset here for every record, because the previous record left it in
@@ -1275,7 +1275,7 @@ namespace Dbasic
                         timeFormat = "HH:mm:ss";
                         // 11:30 changes day only for GMT -12 (23:30 the day before) and GMT +13
                         // (00:30 the day after).
-                        if (LCompareEqual(dt, "11:30:00"))
+                        if (LCompareEqual(s_event, "11:30:00"))
                         {
                             if (__main_combobox1.SelectedIndex.ToString(cul) == "0")
                             {
@@ -1288,42 +1288,42 @@ namespace Dbasic
                         }
                         // Same day-shift rule as for the calendar: 14:00 reaches the next day from
                         // GMT +10 (index 29) up.
-                        if (LCompareEqual(dt, "14:00:00") && __main_combobox1.SelectedIndex >= 29)
+                        if (LCompareEqual(s_event, "14:00:00") && __main_combobox1.SelectedIndex >= 29)
                         {
                             da = "1";
                         }
                         // 18:30 reaches the next day from GMT +5:30 (index 21) up; 18:30 + 5:30 =
                         // 00:00.
-                        if (LCompareEqual(dt, "18:30:00") && __main_combobox1.SelectedIndex >= 21)
+                        if (LCompareEqual(s_event, "18:30:00") && __main_combobox1.SelectedIndex >= 21)
                         {
                             da = "1";
                         }
-                        st = Other.DateTimeParse(dt, timeFormat).ToString(cul);
-                        e = ((StreamReader)htStreams["_main_c1"]).ReadLine();
-                        dt = e == null ? "@eof@" : e;
-                        dc = dt;
-                        e = ((StreamReader)htStreams["_main_c1"]).ReadLine();
-                        dt = e == null ? "@eof@" : e;
-                        db = dt;
-                        e = ((StreamReader)htStreams["_main_c1"]).ReadLine();
-                        dt = e == null ? "@eof@" : e;
+                        start_time = Other.DateTimeParse(s_event, timeFormat).ToString(cul);
+                        e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
+                        s_event = e1 == null ? "@eof@" : e1;
+                        event11 = s_event;
+                        e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
+                        s_event = e1 == null ? "@eof@" : e1;
+                        event0 = s_event;
+                        e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
+                        s_event = e1 == null ? "@eof@" : e1;
                         // A record is listed only when its sixth line exists.
-                        if (LCompareEqual(dt, "@eof@")) break;
+                        if (LCompareEqual(s_event, "@eof@")) break;
                         // Tick counts travel as en-US strings and are parsed back through double.
                         // Near the tick values of current dates (between 2^59 and 2^60) a double
                         // is exact to 128 ticks. Whole minutes are multiples of 600,000,000 ticks,
                         // which is a multiple of 512, so minute values survive the round trip
                         // unchanged.
-                        st = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).AddHours(ti == "" ? 0 : double.Parse(ti, cul)).AddMinutes(tz == "" ? 0 : double.Parse(tz, cul)).Ticks.ToString(cul);
-                        // et is the zone-shifted time in "HH:mm:ss", taken before the DST hour.
-                        // The midnight test below needs this pre-DST value.
-                        et = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).ToString(timeFormat, cul);
+                        start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(ti == "" ? 0 : double.Parse(ti, cul)).AddMinutes(tz == "" ? 0 : double.Parse(tz, cul)).Ticks.ToString(cul);
+                        // Event_Time is the zone-shifted time in "HH:mm:ss", taken before the DST
+                        // hour. The midnight test below needs this pre-DST value.
+                        Event_Time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
                         if (__main_checkbox1.Checked)
                         {
                             // DST pushes 23:00, 23:30 and 23:45 past midnight, moving the date one
                             // day forward. For index 0 the earlier -1 is cancelled instead, since
                             // the extra hour returns 23:30 to 00:30 on the file's date.
-                            if (LCompareEqual(et, "23:00:00") || LCompareEqual(et, "23:30:00") || LCompareEqual(et, "23:45:00"))
+                            if (LCompareEqual(Event_Time, "23:00:00") || LCompareEqual(Event_Time, "23:30:00") || LCompareEqual(Event_Time, "23:45:00"))
                             {
                                 if (__main_combobox1.SelectedIndex.ToString(cul) == "0")
                                 {
@@ -1336,21 +1336,21 @@ namespace Dbasic
                             }
                             // The extra hour is added to every match when DST is on, not only to
                             // those near midnight.
-                            st = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).AddHours(1).Ticks.ToString(cul);
+                            start_time = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).AddHours(1).Ticks.ToString(cul);
                         }
                         // With the en-US culture, "tt" gives AM/PM whatever the device language.
                         timeFormat = "hh:mm tt";
-                        event0 = new DateTime((long)(st == "" ? 0 : double.Parse(st, cul))).ToString(timeFormat, cul);
+                        tim_format1 = new DateTime((long)(start_time == "" ? 0 : double.Parse(start_time, cul))).ToString(timeFormat, cul);
                         // da is a whole number of days, -1, 0 or 1.
-                        d = new DateTime((long)(d == "" ? 0 : double.Parse(d, cul))).AddDays(da == "" ? 0 : double.Parse(da, cul)).Ticks.ToString(cul);
+                        Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddDays(da == "" ? 0 : double.Parse(da, cul)).Ticks.ToString(cul);
                         // The same format is used to parse the date.
                         dateFormat = "MM/dd/yyyy";
-                        d = new DateTime((long)(d == "" ? 0 : double.Parse(d, cul))).ToString(dateFormat, cul);
+                        Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
                         // Each record becomes four list rows: number with shifted date and time,
                         // the two text lines, and a separator.
-                        __main_listbox1.Items.Add(dy + ") on " + d + " at " + event0);
-                        __main_listbox1.Items.Add(dc);
-                        __main_listbox1.Items.Add(db);
+                        __main_listbox1.Items.Add(event12 + ") on " + Event_Date + " at " + tim_format1);
+                        __main_listbox1.Items.Add(event11);
+                        __main_listbox1.Items.Add(event0);
                         __main_listbox1.Items.Add("----------------------------");
                     }
                     if (htStreams.Contains("_main_c1"))
