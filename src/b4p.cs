@@ -1088,11 +1088,11 @@ namespace Dbasic
             string Event_Date = "";
             string s_event = "";
             string e1 = "";
-            string event11 = "";
+            string match_name = "";
             string tz = "";
             string da = "";
-            string event0 = "";
-            string event12 = "";
+            string stage_venue = "";
+            string match_number = "";
             try {
                 Cursor.Current = Cursors.WaitCursor;
                 tz = "0";
@@ -1262,7 +1262,7 @@ namespace Dbasic
                         da = "0";
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
-                        event12 = s_event;
+                        match_number = s_event;
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
                         Event_Date = Other.DateTimeParse(s_event, dateFormat).ToString(cul);
@@ -1301,10 +1301,10 @@ namespace Dbasic
                         start_time = Other.DateTimeParse(s_event, timeFormat).ToString(cul);
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
-                        event11 = s_event;
+                        match_name = s_event;
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
-                        event0 = s_event;
+                        stage_venue = s_event;
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
                         // A record is listed only when its sixth line exists.
@@ -1348,9 +1348,9 @@ namespace Dbasic
                         Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
                         // Each record becomes four list rows: number with shifted date and time,
                         // the two text lines, and a separator.
-                        __main_listbox1.Items.Add(event12 + ") on " + Event_Date + " at " + tim_format1);
-                        __main_listbox1.Items.Add(event11);
-                        __main_listbox1.Items.Add(event0);
+                        __main_listbox1.Items.Add(match_number + ") on " + Event_Date + " at " + tim_format1);
+                        __main_listbox1.Items.Add(match_name);
+                        __main_listbox1.Items.Add(stage_venue);
                         __main_listbox1.Items.Add("----------------------------");
                     }
                     if (htStreams.Contains("_main_c1"))
@@ -1583,7 +1583,7 @@ namespace Dbasic
             string Event_Date = "";
             string start_time = "";
             string e1 = "";
-            string event11 = "";
+            string match_name = "";
             string temp_time = "";
             string temp_date = "";
             string time_zone = "";
@@ -1780,7 +1780,7 @@ namespace Dbasic
                         start_time = Other.DateTimeParse(s_event, timeFormat).ToString(cul);
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
-                        event11 = s_event;
+                        match_name = s_event;
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
@@ -1828,9 +1828,9 @@ namespace Dbasic
                             // they compare as times of day.
                             if ((tim_format1 == "" ? 0 : double.Parse(tim_format1, cul)) >= (tim_format == "" ? 0 : double.Parse(tim_format, cul)))
                             {
-                                // event11 is the fourth line of the record, the same text used as
-                                // the appointment subject.
-                                MessageBox.Show(event11, "Next Game", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                                // match_name is the fourth line of the record, the same text used
+                                // as the appointment subject.
+                                MessageBox.Show(match_name, "Next Game", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                             }
                         }
                     }
@@ -1874,11 +1874,11 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             string Event_Date = "";
-            string event0 = "";
+            string stage_venue = "";
             string start_time = "";
             string e1 = "";
-            string event11 = "";
-            string event12 = "";
+            string match_name = "";
+            string match_number = "";
             string time_zone = "";
             string s_event = "";
             string comp_clock = "";
@@ -2048,7 +2048,7 @@ namespace Dbasic
                         Samsung_Clock = "0";
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
-                        event12 = s_event;
+                        match_number = s_event;
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
                         Event_Date = Other.DateTimeParse(s_event, dateFormat).ToString(cul);
@@ -2079,10 +2079,10 @@ namespace Dbasic
                         start_time = Other.DateTimeParse(s_event, timeFormat).ToString(cul);
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
-                        event11 = s_event;
+                        match_name = s_event;
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
-                        event0 = s_event;
+                        stage_venue = s_event;
                         e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                         s_event = e1 == null ? "@eof@" : e1;
                         // The last record is listed only when its sixth line exists.
@@ -2111,9 +2111,9 @@ namespace Dbasic
                         Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddDays(Samsung_Clock == "" ? 0 : double.Parse(Samsung_Clock, cul)).Ticks.ToString(cul);
                         dateFormat = "MM/dd/yyyy";
                         Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
-                        __main_listbox1.Items.Add(event12 + ") on " + Event_Date + " at " + tim_format);
-                        __main_listbox1.Items.Add(event11);
-                        __main_listbox1.Items.Add(event0);
+                        __main_listbox1.Items.Add(match_number + ") on " + Event_Date + " at " + tim_format);
+                        __main_listbox1.Items.Add(match_name);
+                        __main_listbox1.Items.Add(stage_venue);
                         __main_listbox1.Items.Add("----------------------------");
                     }
                     if (htStreams.Contains("_main_c1"))
@@ -2386,7 +2386,7 @@ namespace Dbasic
         private string __main_imagebutton2_click()
         {
             string functionReturnValue = "";
-            string Event_Date = "";
+            string match_name = "";
             string event1 = "";
             string e1 = "";
             string s_event = "";
@@ -2417,13 +2417,13 @@ namespace Dbasic
                             s_event = e1 == null ? "@eof@" : e1;
                             e1 = ((StreamReader)htStreams["_main_d3"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
-                            Event_Date = s_event;
+                            match_name = s_event;
                             e1 = ((StreamReader)htStreams["_main_d3"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             e1 = ((StreamReader)htStreams["_main_d3"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             if (LCompareEqual(s_event, "@eof@")) break;
-                            event1 = __main_pimcol.FindItem("Subject", Event_Date).ToString(cul);
+                            event1 = __main_pimcol.FindItem("Subject", match_name).ToString(cul);
                             if (!LCompareEqual(event1, (-1).ToString(cul)))
                             {
                                 __main_pimcol.RemoveItem((int)(event1 == "" ? 0 : double.Parse(event1, cul)));
@@ -2453,14 +2453,14 @@ namespace Dbasic
                             s_event = e1 == null ? "@eof@" : e1;
                             e1 = ((StreamReader)htStreams["_main_d4"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
-                            Event_Date = s_event;
+                            match_name = s_event;
                             e1 = ((StreamReader)htStreams["_main_d4"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             e1 = ((StreamReader)htStreams["_main_d4"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             // As in the add pass, a record without a sixth line is not looked up.
                             if (LCompareEqual(s_event, "@eof@")) break;
-                            event1 = __main_pimcol.FindItem("Subject", Event_Date).ToString(cul);
+                            event1 = __main_pimcol.FindItem("Subject", match_name).ToString(cul);
                             if (!LCompareEqual(event1, (-1).ToString(cul)))
                             {
                                 __main_pimcol.RemoveItem((int)(event1 == "" ? 0 : double.Parse(event1, cul)));
@@ -2598,7 +2598,7 @@ namespace Dbasic
             string event1 = "";
             string start_time = "";
             string e1 = "";
-            string event11 = "";
+            string match_name = "";
             string s_event = "";
             string tim_format = "";
             string time_zone = "";
@@ -2638,10 +2638,10 @@ namespace Dbasic
                             s_event = e1 == null ? "@eof@" : e1;
                             e1 = ((StreamReader)htStreams["_main_d1"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
-                            // Event_Date holds the fourth line of the record here, the same line
+                            // match_name holds the fourth line of the record here, the same line
                             // written as Subject when adding. The date and time lines before it
                             // are read and skipped.
-                            Event_Date = s_event;
+                            match_name = s_event;
                             e1 = ((StreamReader)htStreams["_main_d1"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             e1 = ((StreamReader)htStreams["_main_d1"]).ReadLine();
@@ -2650,7 +2650,7 @@ namespace Dbasic
                             // FindItem returns -1 when no appointment has this subject. Otherwise
                             // one matching appointment is removed per record, so a subject present
                             // twice in the calendar keeps one copy after this pass.
-                            event1 = __main_pimcol.FindItem("Subject", Event_Date).ToString(cul);
+                            event1 = __main_pimcol.FindItem("Subject", match_name).ToString(cul);
                             if (!LCompareEqual(event1, (-1).ToString(cul)))
                             {
                                 __main_pimcol.RemoveItem((int)(event1 == "" ? 0 : double.Parse(event1, cul)));
@@ -2680,13 +2680,13 @@ namespace Dbasic
                             s_event = e1 == null ? "@eof@" : e1;
                             e1 = ((StreamReader)htStreams["_main_d2"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
-                            Event_Date = s_event;
+                            match_name = s_event;
                             e1 = ((StreamReader)htStreams["_main_d2"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             e1 = ((StreamReader)htStreams["_main_d2"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             if (LCompareEqual(s_event, "@eof@")) break;
-                            event1 = __main_pimcol.FindItem("Subject", Event_Date).ToString(cul);
+                            event1 = __main_pimcol.FindItem("Subject", match_name).ToString(cul);
                             if (!LCompareEqual(event1, (-1).ToString(cul)))
                             {
                                 __main_pimcol.RemoveItem((int)(event1 == "" ? 0 : double.Parse(event1, cul)));
@@ -2902,7 +2902,7 @@ namespace Dbasic
                             start_time = Other.DateTimeParse(s_event, timeFormat).ToString(cul);
                             e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
-                            event11 = s_event;
+                            match_name = s_event;
                             e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
@@ -2958,7 +2958,7 @@ namespace Dbasic
                             __main_appointment.CreateNew();
                             // The fourth record line is the subject, and it is the key the removal
                             // passes search for.
-                            __main_appointment.Subject = event11;
+                            __main_appointment.Subject = match_name;
                             // Each match gets a 120-slot duration, a reminder 10 minutes before
                             // Start, and the "Private" category.
                             __main_appointment.Duration = (120);
@@ -3093,16 +3093,16 @@ namespace Dbasic
         {
             string functionReturnValue = "";
             string Event_Date = "";
-            string event0 = "";
+            string stage_venue = "";
             string start_time = "";
             string e1 = "";
-            string event11 = "";
+            string match_name = "";
             string Event_Time = "";
             string time_zone = "";
             string zone_difference = "";
             string time_difference = "";
             string s_event = "";
-            string event12 = "";
+            string match_number = "";
             string tim_format1 = "";
             try {
                 // __main_label1 serves as the flag for the schedule view. __main_menu2_click sets
@@ -3268,7 +3268,7 @@ namespace Dbasic
                             time_difference = "0";
                             e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
-                            event12 = s_event;
+                            match_number = s_event;
                             e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             Event_Date = Other.DateTimeParse(s_event, dateFormat).ToString(cul);
@@ -3301,10 +3301,10 @@ namespace Dbasic
                             start_time = Other.DateTimeParse(s_event, timeFormat).ToString(cul);
                             e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
-                            event11 = s_event;
+                            match_name = s_event;
                             e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
-                            event0 = s_event;
+                            stage_venue = s_event;
                             e1 = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                             s_event = e1 == null ? "@eof@" : e1;
                             if (LCompareEqual(s_event, "@eof@")) break;
@@ -3333,9 +3333,9 @@ namespace Dbasic
                             Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).AddDays(time_difference == "" ? 0 : double.Parse(time_difference, cul)).Ticks.ToString(cul);
                             dateFormat = "MM/dd/yyyy";
                             Event_Date = new DateTime((long)(Event_Date == "" ? 0 : double.Parse(Event_Date, cul))).ToString(dateFormat, cul);
-                            __main_listbox1.Items.Add(event12 + ") on " + Event_Date + " at " + tim_format1);
-                            __main_listbox1.Items.Add(event11);
-                            __main_listbox1.Items.Add(event0);
+                            __main_listbox1.Items.Add(match_number + ") on " + Event_Date + " at " + tim_format1);
+                            __main_listbox1.Items.Add(match_name);
+                            __main_listbox1.Items.Add(stage_venue);
                             __main_listbox1.Items.Add("----------------------------");
                         }
                         if (htStreams.Contains("_main_c1"))
