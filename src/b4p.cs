@@ -2961,8 +2961,8 @@ namespace Dbasic
                             __main_appointment.Subject = match_name;
                             // Each match gets a 120-slot duration, a reminder 10 minutes before
                             // Start, and the "Private" category.
-                            __main_appointment.Duration = (120);
-                            __main_appointment.ReminderMinutesBeforeStart = (10);
+                            __main_appointment.Duration = 120;
+                            __main_appointment.ReminderMinutesBeforeStart = 10;
                             __main_appointment.Categories = "Private";
                             __main_appointment.ReminderSet = true;
                             // The time of day is the shifted start ticks modulo TicksPerDay. This
