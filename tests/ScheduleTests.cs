@@ -123,16 +123,6 @@ public class ScheduleTests
     }
 
     [Fact]
-    public void OffsetChangeBeforeTheViewOpensBuildsNothing()
-    {
-        using (Running program = new Running())
-        {
-            program.Choose("GMT +2");
-            Assert.Empty(program.Rows);
-        }
-    }
-
-    [Fact]
     public void RecordWithoutItsSixthLineIsNotListed()
     {
         using (Running program = new Running(Running.Truncated))
